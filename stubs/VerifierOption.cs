@@ -1,0 +1,11 @@
+// Stand-in for the framework's verifier options, which are not in this repo.
+namespace Torritix.Client.Framework.Security.Interfaces
+{
+    [Flags]
+    public enum VerifierOption
+    {
+        None = 0,
+        AllowExpiredCerts = 1,
+        EnableCertRevocation = 2,
+    }
+}
