@@ -11,7 +11,7 @@ Console.WriteLine($"Plug-in name: {Constants.PluginIdToNameDictionary["{cd70168f
 Console.WriteLine($"Clamped policy value: {PolicyBoundsChecker.Check(log, "UploadIntervalMinutes", 0, 1, 60)}");
 
 // The host writes the value; the library reads and deletes it.
-const string key = @"SOFTWARE\Torritix\SaInsightsExample";
+const string key = @"SOFTWARE\TorritixSaInsightsExample";
 using (RegistryKey written = Registry.LocalMachine.CreateSubKey(key))
 {
     written.SetValue("Setting", "on");

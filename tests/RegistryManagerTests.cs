@@ -5,7 +5,7 @@ namespace Torritix.SaInsights.Agent.Plugin.Common.Tests
 {
     public class RegistryManagerTests : IDisposable
     {
-        private const string Key = @"SOFTWARE\Torritix\SaInsightsTests";
+        private const string Key = @"SOFTWARE\TorritixSaInsightsTests";
         private readonly RegistryManager _registry = new RegistryManager(() => new ListLog());
 
         public RegistryManagerTests()
