@@ -28,8 +28,9 @@ var entropy = new SecureByteArray(Encoding.UTF8.GetBytes("example entropy"));
 SecureByteArray cipher = dpapi.EncryptDataUsingEntropy(new SecureByteArray(Encoding.UTF8.GetBytes("secret text")), entropy, log);
 Console.WriteLine($"Decrypted: {Encoding.UTF8.GetString(dpapi.DecryptDataUsingEntropy(cipher, entropy, log).ToArray())}");
 
+var verifier = CertificatePinningHashes.CreateCertificateVerifier();
 foreach (string path in args)
 {
-    bool accepted = CertificatePinningHashes.CreateCertificateVerifier().Verify(new X509Certificate2(path), new X509Certificate2Collection());
+    bool accepted = verifier.Verify(new X509Certificate2(path), new X509Certificate2Collection());
     Console.WriteLine($"{Path.GetFileName(path)}: {(accepted ? "accepted" : "rejected")}");
 }

@@ -4,7 +4,6 @@ namespace Torritix.Client.Framework.Security.Interfaces
     [Flags]
     public enum VerifierOption
     {
-        None = 0,
         AllowExpiredCerts = 1,
         EnableCertRevocation = 2,
     }
