@@ -59,7 +59,7 @@ namespace Torritix.SaInsights.Agent.Plugin.Common
             {
                 // Opened writable under HKLM, which usually needs administrative rights; a denial
                 // is caught below and returns false.
-                RegistryKey? hkLM = Registry.LocalMachine.OpenSubKey(regKeyPath, true);
+                using RegistryKey? hkLM = Registry.LocalMachine.OpenSubKey(regKeyPath, true);
                 if (hkLM is null)
                 {
                     _log?.Info($"Registry key doesn't not exist, {regKeyPath}");

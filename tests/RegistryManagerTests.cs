@@ -37,6 +37,9 @@ namespace Torritix.SaInsights.Agent.Plugin.Common.Tests
             Assert.False(_registry.DeleteRegistryValue(Key + @"\Missing", "Present"));
             Assert.False(_registry.DeleteRegistryValue(Key, "Missing"));
             Assert.True(_registry.DeleteRegistryValue(Key, "Present"));
+            // Mono writes a key's values to this file when the key is closed.
+            string hive = "/etc/mono/registry/LocalMachine/" + Key.ToLowerInvariant().Replace('\\', '/') + "/values.xml";
+            Assert.DoesNotContain("Present", File.ReadAllText(hive));
             string setting = "";
             Assert.False(_registry.FetchRegistrySetting(Key, "Present", ref setting));
         }
